@@ -552,7 +552,7 @@ public class mainScript : MonoBehaviour
                     gamePhase = "p2Atking";
                 }
                 //draw
-                else if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo2 == "draw")){ //if the first two are draws
+                else if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw")){ //if all three are draws
                     gameText.text = "no combo! dead!".ToString(); //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
@@ -757,7 +757,7 @@ public class mainScript : MonoBehaviour
 
                 //which combo wins
                 //critical
-                if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo2 == "p2"){ //if p2 wins the first two
+                if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p2"){ //if p2 wins all three
                     gameText.text = "critical hit!! - 40 dmg -".ToString(); //change game text
                     damageDealtTo = "p1";
                     damageAmount = 40;
@@ -765,7 +765,7 @@ public class mainScript : MonoBehaviour
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
-                if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo2 == "p1"){ //if p1 wins the first two
+                if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p1"){ //if p1 wins all three
                     gameText.text = "full counter!! - combo flipped -".ToString(); //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
@@ -812,14 +812,14 @@ public class mainScript : MonoBehaviour
 
                 //which combo wins first
                 //critical
-                if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo2 == "p2"){ //if p2 wins the first two
+                if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p2"){ //if p2 wins all three
                     gameText.text = "P2! critzzz famm".ToString(); //change game text
                     // After p2's combo, the AI is set to defend and p1 takes the next attack.
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p1Atking";
                 }
-                if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo2 == "p1"){ //if p1 wins the first two
+                if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p1"){ //if p1 wins all three
                     gameText.text = "P2! fuuullll Counter!!!".ToString(); //change game text
                     // After a flip, p1 gets a combo straight away without a new attack round.
                     ai.GetComponent <aiScript> ().moveState = "thinking1stCombo"; //change ai state
@@ -848,7 +848,7 @@ public class mainScript : MonoBehaviour
                 }
 
                 //draw
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo2 == "draw")){ //if the first two are draws
+                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw")){ //if all three are draws
                     gameText.text = "P2! no combo! dead!".ToString(); //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
