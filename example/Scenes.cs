@@ -43,10 +43,10 @@ public static class Scenes
         foreach (string button in buttons) Make(button, 0, 0, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(menuButtonScript));
         string[] decks = { "doodle", "standard", "grey", "wood", "KOG", "beast", "leaf", "stoner" };
         for (int i = 0; i < decks.Length; i++) Make(decks[i], 17 + 3 * i, 2, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(menuCardScript));
-        Make("selectedCardText", 17, 2);
+        Make("selectedCardText", 0, 0);
         Make("menuCard", 0, 0, typeof(SpriteRenderer), typeof(mainMenuCardScript));
         foreach (string toggle in new[] { "musicOn", "musicOff", "sfxOn", "sfxOff" }) Make(toggle, -20, -20, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(audioSettingsScript));
-        Make("music", 0, 0, typeof(AudioSource), typeof(musicScript));
+        Make("music", 0, 0, typeof(AudioSource), typeof(musicScript)).GetComponent<AudioSource>().volume = 0;
         Make("hacks1", 20, -20, typeof(BoxCollider2D), typeof(hacksScript));
         Make("hacks2", 20, -20, typeof(BoxCollider2D), typeof(hacksScript));
         Make("angry1", 20, -20, typeof(SpriteRenderer));
