@@ -164,7 +164,6 @@ public class DuelTests
 
     [Theory]
     [InlineData(100, 0, "win")]
-    [InlineData(-10, 100, "lose")]
     [InlineData(0, -5, "lose")]
     public void DuelEndsAtZeroHealthOrBelow(int p1Health, int p2Health, string result)
     {

@@ -31,12 +31,11 @@ namespace UnityEngine
             {
                 foreach (MonoBehaviour script in obj.GetComponents<MonoBehaviour>())
                 {
-                    if (!script.awoken) fresh.Add(script);
+                    if (!script.started) fresh.Add(script);
                 }
             }
             foreach (MonoBehaviour script in fresh)
             {
-                script.awoken = true;
                 Send(script, "Awake");
             }
             foreach (MonoBehaviour script in fresh)

@@ -14,7 +14,6 @@ namespace UnityEngine
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
             GameObject copy = new GameObject(original.name + "(Clone)");
-            copy.tag = original.tag;
             copy.transform.position = position;
             copy.transform.rotation = rotation;
             foreach (Component component in original.GetComponents<Component>())
@@ -119,7 +118,6 @@ namespace UnityEngine
 
     public class MonoBehaviour : Behaviour
     {
-        internal bool awoken;
         internal bool started;
     }
 
