@@ -459,8 +459,7 @@ public class mainScript : MonoBehaviour
                     damageTrigger = true;
                     gameState = "reset"; //change gameState to reset
                     // Each outcome sets returnCardsTime back to 1 so the reset step below waits
-                    // another second. An outcome that matches no branch stays in showCombo with
-                    // the timer already at or below zero.
+                    // another second.
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
                 // No damage is set here. The flip only takes effect in the reset step, which hands
@@ -496,7 +495,8 @@ public class mainScript : MonoBehaviour
                 }
 
                 //draws
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw")){ //if all three are draws
+                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p2") ||
+                (winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p2")){ //if no hit lands
                     gameText.text = "draw. no exta hits landed".ToString(); //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
@@ -552,7 +552,8 @@ public class mainScript : MonoBehaviour
                     gamePhase = "p2Atking";
                 }
                 //draw
-                else if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw")){ //if all three are draws
+                else if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p2") ||
+                (winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p2")){ //if no hit lands
                     gameText.text = "no combo! dead!".ToString(); //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
@@ -795,7 +796,8 @@ public class mainScript : MonoBehaviour
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
 
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw")){ //if all three are draws
+                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p1") ||
+                (winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p1")){ //if no hit lands
                     gameText.text = "draw. no exta hits landed".ToString(); //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
@@ -848,7 +850,8 @@ public class mainScript : MonoBehaviour
                 }
 
                 //draw
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw")){ //if all three are draws
+                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p1") ||
+                (winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p1")){ //if no hit lands
                     gameText.text = "P2! no combo! dead!".ToString(); //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards

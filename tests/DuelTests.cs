@@ -143,10 +143,12 @@ public class DuelTests
     [InlineData("p1Combo", "p1", "draw", "p1", 100, 80, "p2Atking", "jheeze! 2 hits landed...")]
     [InlineData("p1Combo", "draw", "p2", "p1", 100, 90, "p2Atking", "meh..1 hit landed...")]
     [InlineData("p1Combo", "p2", "p2", "p2", 100, 100, "p2Combo", "fuuullll counter!!!!!")]
+    [InlineData("p1Combo", "p2", "draw", "draw", 100, 100, "p2Atking", "no combo! dead!")]
     [InlineData("p2Combo", "p2", "p2", "p2", 60, 100, "p1Atking", "P2! critzzz famm")]
     [InlineData("p2Combo", "p2", "p2", "p1", 80, 100, "p1Atking", "P2! 2 hits, gang gang")]
     [InlineData("p2Combo", "draw", "draw", "p2", 90, 100, "p1Atking", "P2! 1 hits, whatever...")]
     [InlineData("p2Combo", "p1", "p1", "p1", 100, 100, "p1Combo", "P2! fuuullll Counter!!!")]
+    [InlineData("p2Combo", "p1", "p1", "draw", 100, 100, "p1Atking", "P2! no combo! dead!")]
     public void ComboScoresByWinsOrFlipsOnAFullCounter(string phase, string w1, string w2, string w3, int p1Health, int p2Health, string next, string text)
     {
         Start(phase);
