@@ -57,7 +57,7 @@ public class hacksScript : MonoBehaviour
         }
 
         // The second layer counts only once the first has reached 5.
-        if (name == "hacks2" && firstLayer == 5 && secondLayer < 5)
+        if (name == "hacks2" && PlayerPrefs.GetInt("hacks1") == 5 && secondLayer < 5)
         {
             secondLayer++;
         }

@@ -122,7 +122,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void HiddenUnlockTakesBothLayersAcrossALoad()
+    public void HiddenUnlockTakesBothLayersAndKeepsTheFirstAcrossALoad()
     {
         PlayerPrefs.DeleteAll();
         Load("Menu");
@@ -134,9 +134,11 @@ public class MenuTests
         Assert.Equal(0.4f, angry1.color.a);
         Assert.Equal(5, PlayerPrefs.GetInt("hacks1"));
         for (int i = 0; i < 5; i++) Do("click hacks2");
-        Assert.Equal(0, Get<loadDataScript>("loadData").level);
+        Assert.Equal(0.4f, Get<SpriteRenderer>("angry2").color.a);
+        Assert.Equal(6, Get<loadDataScript>("loadData").level);
 
         Load("Menu");
+        Assert.Equal(0, Get<loadDataScript>("loadData").level);
         for (int i = 0; i < 5; i++) Do("click hacks2");
         Assert.Equal(0.4f, Get<SpriteRenderer>("angry2").color.a);
         Assert.Equal(6, Get<loadDataScript>("loadData").level);
