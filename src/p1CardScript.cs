@@ -170,8 +170,7 @@ public class p1CardScript : MonoBehaviour
                         if(gameObject.name == "sciCard") {
                             main.GetComponent<mainScript>().p1Card1Name = "sci";
                         }
-                        // In the p2Combo phase the first pick plays no card-lay sound, unlike
-                        // every other pick.
+                        p1Sounds.GetComponent<p1SoundsScript>().currentState = "play";
                         orderNum = main.GetComponent<mainScript>().p1ComboNum;
                         main.GetComponent<mainScript>().p1Card1Selected = true;
                     }
