@@ -495,8 +495,7 @@ public class mainScript : MonoBehaviour
                 }
 
                 //draws
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p2") ||
-                (winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p2")){ //if no hit lands
+                if((winnerCombo1 != "p1" && winnerCombo2 != "p1" && winnerCombo3 != "p1" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p1 lands no hit and it is no full counter
                     gameText.text = "draw. no exta hits landed".ToString(); //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
@@ -552,8 +551,7 @@ public class mainScript : MonoBehaviour
                     gamePhase = "p2Atking";
                 }
                 //draw
-                else if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p2") ||
-                (winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p2")){ //if no hit lands
+                else if((winnerCombo1 != "p1" && winnerCombo2 != "p1" && winnerCombo3 != "p1" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p1 lands no hit and it is no full counter
                     gameText.text = "no combo! dead!".ToString(); //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
@@ -796,8 +794,7 @@ public class mainScript : MonoBehaviour
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
 
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p1") ||
-                (winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p1")){ //if no hit lands
+                if((winnerCombo1 != "p2" && winnerCombo2 != "p2" && winnerCombo3 != "p2" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p2 lands no hit and it is no full counter
                     gameText.text = "draw. no exta hits landed".ToString(); //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
@@ -850,8 +847,7 @@ public class mainScript : MonoBehaviour
                 }
 
                 //draw
-                if((winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p1") ||
-                (winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p1")){ //if no hit lands
+                if((winnerCombo1 != "p2" && winnerCombo2 != "p2" && winnerCombo3 != "p2" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p2 lands no hit and it is no full counter
                     gameText.text = "P2! no combo! dead!".ToString(); //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
