@@ -93,7 +93,7 @@ public class mainScript : MonoBehaviour
         winLoseState = "idle";
         gamePhase = "playForStart";
         gameState = "selectingCards";
-        gameText.text = "play for start!".ToString();
+        gameText.text = "play for start!";
     }
 
     void Update()
@@ -149,8 +149,8 @@ public class mainScript : MonoBehaviour
     /// </summary>
     void playForStart() {
 
-        p1PhaseText.text = "first move".ToString();
-        p2PhaseText.text = "first move".ToString();
+        p1PhaseText.text = "first move";
+        p2PhaseText.text = "first move";
 
         // The countdown only starts once both sides have locked a card. The AI's card slots are
         // cleared on every frame of the countdown, not just once.
@@ -159,7 +159,7 @@ public class mainScript : MonoBehaviour
             ai.GetComponent <aiScript> ().card1Slot = false;
             ai.GetComponent <aiScript> ().card2Slot = false;
             ai.GetComponent <aiScript> ().card3Slot = false;
-            gameText.text = "reveal!".ToString(); // Change display text
+            gameText.text = "reveal!"; // Change display text
 
             if(revealTime <= 0){ //when reveal time reaches 0
                 gameState = "reveal"; //go to game state reveal
@@ -178,7 +178,7 @@ public class mainScript : MonoBehaviour
 
             //check winning conditions
             if((p1Card1Name == "rock" && p2Card1Name == "sci") || (p1Card1Name == "paper" && p2Card1Name == "rock") || (p1Card1Name == "sci" && p2Card1Name == "paper")){ // if p1 wins
-            gameText.text = "p1 wins!!".ToString();
+            gameText.text = "p1 wins!!";
             ai.GetComponent <aiScript> ().movementState = "hit";
                 if(firstShakeLock == false){
                 // The sound objects are found by name on each use. They must exist in the scene
@@ -189,7 +189,7 @@ public class mainScript : MonoBehaviour
                 }
             }
             if((p2Card1Name == "rock" && p1Card1Name == "sci") || (p2Card1Name == "paper" && p1Card1Name == "rock") || (p2Card1Name == "sci" && p1Card1Name == "paper")){ // if p2 wins
-            gameText.text = "p2 wins!!".ToString();
+            gameText.text = "p2 wins!!";
             p1MovementState = "hit";
             if(firstShakeLock == false){
                 GameObject.Find("hitSound").GetComponent<AudioSource>().Play();
@@ -198,7 +198,7 @@ public class mainScript : MonoBehaviour
                 }
             }
             if((p2Card1Name == "rock" && p1Card1Name == "rock") || (p2Card1Name == "paper" && p1Card1Name == "paper") || (p2Card1Name == "sci" && p1Card1Name == "sci")){ // if draw
-            gameText.text = "draw. play again!".ToString();
+            gameText.text = "draw. play again!";
             ai.GetComponent <aiScript> ().movementState = "draw";
             p1MovementState = "draw";
             if(firstShakeLock == false){
@@ -229,18 +229,18 @@ public class mainScript : MonoBehaviour
                 p1MovementState = "idle";
 
                 if((p1Card1Name == "rock" && p2Card1Name == "sci") || (p1Card1Name == "paper" && p2Card1Name == "rock") || (p1Card1Name == "sci" && p2Card1Name == "paper")){ //if p1 wins frst round
-                    gameText.text = "p1 attacking".ToString(); // change game text
+                    gameText.text = "p1 attacking"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gamePhase = "p1Atking"; //change game phase
                 }
                 if((p2Card1Name == "rock" && p1Card1Name == "sci") || (p2Card1Name == "paper" && p1Card1Name == "rock") || (p2Card1Name == "sci" && p1Card1Name == "paper")){ //if p2 wins frst round
-                    gameText.text = "p2 attacking".ToString(); // change game text
+                    gameText.text = "p2 attacking"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gamePhase = "p2Atking"; //change game phase
                 }
 
                  if((p2Card1Name == "rock" && p1Card1Name == "rock") || (p2Card1Name == "paper" && p1Card1Name == "paper") || (p2Card1Name == "sci" && p1Card1Name == "sci")){ //if draw
-                    gameText.text = "play for first".ToString(); // change game text
+                    gameText.text = "play for first"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingFirstMove";//change ai state
                     // Cleared on a draw so the replayed first move can play its sound and shake
                     // again.
@@ -267,15 +267,15 @@ public class mainScript : MonoBehaviour
     /// is a plain hit for 10. If p2 wins, p2 guards for 0 damage and the attack passes to p2.
     /// </summary>
     void p1Atking() {
-        p1PhaseText.text = "attacking".ToString();
-        p2PhaseText.text = "defending".ToString();
+        p1PhaseText.text = "attacking";
+        p2PhaseText.text = "defending";
 
         if(p1Card1Selected == true && p2Card1Selected == true && gameState == "selectingCards"){ // if both players have selected a card
             revealTime -= 1.0f * Time.deltaTime; // start revealtime countdown
             ai.GetComponent <aiScript> ().card1Slot = false;
             ai.GetComponent <aiScript> ().card2Slot = false;
             ai.GetComponent <aiScript> ().card3Slot = false;
-            gameText.text = "reveal!".ToString(); // Change display text
+            gameText.text = "reveal!"; // Change display text
 
             if(revealTime <= 0){ //when reveal time reaches 0
                 gameState = "reveal"; //go to game state reveal
@@ -290,7 +290,7 @@ public class mainScript : MonoBehaviour
 
             //check winning conditions
             if((p1Card1Name == "rock" && p2Card1Name == "sci") || (p1Card1Name == "paper" && p2Card1Name == "rock") || (p1Card1Name == "sci" && p2Card1Name == "paper")){ // if p1 wins
-            gameText.text = "p1 stunned p2!! - combo chance -".ToString(); //change game text
+            gameText.text = "p1 stunned p2!! - combo chance -"; //change game text
             ai.GetComponent <aiScript> ().movementState = "hit"; //change ai state
             // The damage target is set to p2 even for a stun or guard. damageFunc uses the 0
             // amount, together with the AI's "guard" state, to choose the effect and sound.
@@ -300,7 +300,7 @@ public class mainScript : MonoBehaviour
 
             }
             if((p1Card1Name == "rock" && p2Card1Name == "rock") || (p1Card1Name == "paper" && p2Card1Name == "paper") || (p1Card1Name == "sci" && p2Card1Name == "sci")){ // if draw
-            gameText.text = "p1 hit p2!! - 10 dmg -".ToString(); //change game text
+            gameText.text = "p1 hit p2!! - 10 dmg -"; //change game text
             ai.GetComponent <aiScript> ().movementState = "draw"; //change ai state
             p1MovementState = "draw";
             damageDealtTo = "p2";
@@ -308,7 +308,7 @@ public class mainScript : MonoBehaviour
             damageTrigger = true;
             }
             if((p2Card1Name == "rock" && p1Card1Name == "sci") || (p2Card1Name == "paper" && p1Card1Name == "rock") || (p2Card1Name == "sci" && p1Card1Name == "paper")){ // if p2 wins
-            gameText.text = "p2 Guards!! - no dmg -".ToString(); //change game text
+            gameText.text = "p2 Guards!! - no dmg -"; //change game text
             // Set before damageFunc runs on the next frame, so the guard check there sees "guard"
             // and shows the guard effect instead of the stun effect.
             ai.GetComponent <aiScript> ().movementState = "guard"; //change ai state
@@ -335,7 +335,7 @@ public class mainScript : MonoBehaviour
                 p2Card1Selected = false;
 
                 if((p1Card1Name == "rock" && p2Card1Name == "sci") || (p1Card1Name == "paper" && p2Card1Name == "rock") || (p1Card1Name == "sci" && p2Card1Name == "paper")){ //if p1 wins frst round
-                    gameText.text = "p1 combo chance".ToString(); // change game text
+                    gameText.text = "p1 combo chance"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinking1stCombo"; //change ai state
                     gamePhase = "p1Combo"; //change game phase
                     // A combo needs all three cards per side, so selection moves to selectingCombo
@@ -347,7 +347,7 @@ public class mainScript : MonoBehaviour
                 if((p1Card1Name == "rock" && p2Card1Name == "rock") || (p1Card1Name == "paper" && p2Card1Name == "paper") || (p1Card1Name == "sci" && p2Card1Name == "sci") || 
                 (p2Card1Name == "rock" && p1Card1Name == "sci") || (p2Card1Name == "paper" && p1Card1Name == "rock") || (p2Card1Name == "sci" && p1Card1Name == "paper") || 
                 (p1Card1Name == "rock" && p2Card1Name == "rock") || (p1Card1Name == "paper" && p2Card1Name == "paper") || (p1Card1Name == "sci" && p2Card1Name == "sci")){ //if draw or p2 wins
-                    gameText.text = "p2 attacking".ToString(); // change game text
+                    gameText.text = "p2 attacking"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gamePhase = "p2Atking"; //change game phase
                     gameState = "selectingCards"; //change gameState
@@ -372,15 +372,15 @@ public class mainScript : MonoBehaviour
     /// deal 40, 2 wins deal 20, 1 win deals 10. If p2 takes all three, the combo flips to p2.
     /// </summary>
     void p1Combo() {
-        p1PhaseText.text = "atk combo".ToString();
-        p2PhaseText.text = "def combo".ToString();
+        p1PhaseText.text = "atk combo";
+        p2PhaseText.text = "def combo";
         // All six selection flags must be set, three per side, before the reveal countdown starts.
         if(p1Card1Selected == true && p1Card2Selected == true && p1Card3Selected == true && p2Card1Selected == true && p2Card2Selected == true && p2Card3Selected == true && gameState == "selectingCombo"){ // if both players have selected a card
             revealTime -= 1.0f * Time.deltaTime; // start revealtime countdown
             ai.GetComponent <aiScript> ().card1Slot = false;
             ai.GetComponent <aiScript> ().card2Slot = false;
             ai.GetComponent <aiScript> ().card3Slot = false;
-            gameText.text = "reveal!".ToString(); // Change display text
+            gameText.text = "reveal!"; // Change display text
 
             if(revealTime <= 0){ //when reveal time reaches 0
                 gameState = "reveal"; //go to game state reveal
@@ -453,7 +453,7 @@ public class mainScript : MonoBehaviour
                 //which combo wins
                 //critical
                 if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p1"){ //if p1 wins all three
-                    gameText.text = "critical hit!! - 40 dmg -".ToString(); //change game text
+                    gameText.text = "critical hit!! - 40 dmg -"; //change game text
                     damageDealtTo = "p2";
                     damageAmount = 40;
                     damageTrigger = true;
@@ -465,7 +465,7 @@ public class mainScript : MonoBehaviour
                 // No damage is set here. The flip only takes effect in the reset step, which hands
                 // p2 its own combo.
                 if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p2"){ //if p2 wins all three
-                    gameText.text = "full counter!! - combo flipped -".ToString(); //change game text
+                    gameText.text = "full counter!! - combo flipped -"; //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
@@ -473,7 +473,7 @@ public class mainScript : MonoBehaviour
                 //2hits
                 if((winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "p1") ||
                 (winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p1")){ //if p1 wins two
-                    gameText.text = "hit for 2!! - 20 dmg -".ToString(); //change game text
+                    gameText.text = "hit for 2!! - 20 dmg -"; //change game text
                     damageDealtTo = "p2";
                     damageAmount = 20;
                     damageTrigger = true;
@@ -486,7 +486,7 @@ public class mainScript : MonoBehaviour
                 (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p1")){ //if p1 wins one
-                    gameText.text = "hit for 1!! - 10 dmg -".ToString(); //change game text
+                    gameText.text = "hit for 1!! - 10 dmg -"; //change game text
                     damageDealtTo = "p2";
                     damageAmount = 10;
                     damageTrigger = true;
@@ -496,7 +496,7 @@ public class mainScript : MonoBehaviour
 
                 //draws
                 if((winnerCombo1 != "p1" && winnerCombo2 != "p1" && winnerCombo3 != "p1" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p1 lands no hit and it is no full counter
-                    gameText.text = "draw. no exta hits landed".ToString(); //change game text
+                    gameText.text = "draw. no exta hits landed"; //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
@@ -515,7 +515,7 @@ public class mainScript : MonoBehaviour
                 //which combo wins first
                 //critical
                 if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p1"){ //if p1 wins all three
-                    gameText.text = "critzzz famm".ToString(); //change game text
+                    gameText.text = "critzzz famm"; //change game text
                     // Every outcome except a full counter ends p1's turn and hands the attack to
                     // p2.
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
@@ -523,7 +523,7 @@ public class mainScript : MonoBehaviour
                     gamePhase = "p2Atking";
                 }
                 if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p2"){ //if p2 wins all three
-                    gameText.text = "fuuullll counter!!!!!".ToString(); //change game text
+                    gameText.text = "fuuullll counter!!!!!"; //change game text
                     // After a full counter, play goes straight to p2's combo without a new attack
                     // round.
                     ai.GetComponent <aiScript> ().moveState = "thinking1stCombo"; //change ai state
@@ -534,7 +534,7 @@ public class mainScript : MonoBehaviour
                 //2hits
                 if((winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "p1") ||
                 (winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p1")){ //if p1 wins two
-                    gameText.text = "jheeze! 2 hits landed...".ToString(); //change game text
+                    gameText.text = "jheeze! 2 hits landed..."; //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p2Atking";
@@ -545,14 +545,14 @@ public class mainScript : MonoBehaviour
                 (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p1")){ //if p1 wins one
-                    gameText.text = "meh..1 hit landed...".ToString(); //change game text
+                    gameText.text = "meh..1 hit landed..."; //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p2Atking";
                 }
                 //draw
                 else if((winnerCombo1 != "p1" && winnerCombo2 != "p1" && winnerCombo3 != "p1" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p1 lands no hit and it is no full counter
-                    gameText.text = "no combo! dead!".ToString(); //change game text
+                    gameText.text = "no combo! dead!"; //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingAtkMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p2Atking";
@@ -579,15 +579,15 @@ public class mainScript : MonoBehaviour
     /// p1 for 10, and a p1 win is a guard that passes the attack to p1.
     /// </summary>
     void p2Atking() {
-        p1PhaseText.text = "defending".ToString();
-        p2PhaseText.text = "attacking".ToString();
+        p1PhaseText.text = "defending";
+        p2PhaseText.text = "attacking";
 
         if(p1Card1Selected == true && p2Card1Selected == true && gameState == "selectingCards"){ // if both players have selected a card
             revealTime -= 1.0f * Time.deltaTime; // start revealtime countdown
             ai.GetComponent <aiScript> ().card1Slot = false;
             ai.GetComponent <aiScript> ().card2Slot = false;
             ai.GetComponent <aiScript> ().card3Slot = false;
-            gameText.text = "reveal!".ToString(); // Change display text
+            gameText.text = "reveal!"; // Change display text
 
             if(revealTime <= 0){ //when reveal time reaches 0
                 gameState = "reveal"; //go to game state reveal
@@ -602,7 +602,7 @@ public class mainScript : MonoBehaviour
 
             //check winning conditions
             if((p2Card1Name == "rock" && p1Card1Name == "sci") || (p2Card1Name == "paper" && p1Card1Name == "rock") || (p2Card1Name == "sci" && p1Card1Name == "paper")){ // if p2 wins
-            gameText.text = "p2 stunned p1!! - combo chance -".ToString(); //change game text
+            gameText.text = "p2 stunned p1!! - combo chance -"; //change game text
             p1MovementState = "hit"; //change player state
             damageDealtTo = "p1";
             damageAmount = 0;
@@ -610,7 +610,7 @@ public class mainScript : MonoBehaviour
 
             }
             if((p2Card1Name == "rock" && p1Card1Name == "rock") || (p2Card1Name == "paper" && p1Card1Name == "paper") || (p2Card1Name == "sci" && p1Card1Name == "sci")){ // if draw
-            gameText.text = "p2 hit p1!! - 10 dmg -".ToString(); //change game text
+            gameText.text = "p2 hit p1!! - 10 dmg -"; //change game text
             p1MovementState = "draw"; //change player state
             ai.GetComponent <aiScript> ().movementState = "draw"; //change ai state
             damageDealtTo = "p1";
@@ -618,7 +618,7 @@ public class mainScript : MonoBehaviour
             damageTrigger = true;
             }
             if((p1Card1Name == "rock" && p2Card1Name == "sci") || (p1Card1Name == "paper" && p2Card1Name == "rock") || (p1Card1Name == "sci" && p2Card1Name == "paper")){ // if p1 wins
-            gameText.text = "p1 Guards!! - no dmg -".ToString(); //change game text
+            gameText.text = "p1 Guards!! - no dmg -"; //change game text
             // p1's pose is set to "guard" so that damageFunc, which checks p1MovementState, shows
             // the guard effect instead of the stun effect.
             p1MovementState = "guard"; //change player state
@@ -646,7 +646,7 @@ public class mainScript : MonoBehaviour
                 p2Card1Selected = false;
 
                 if((p2Card1Name == "rock" && p1Card1Name == "sci") || (p2Card1Name == "paper" && p1Card1Name == "rock") || (p2Card1Name == "sci" && p1Card1Name == "paper")){ //if p2 wins frst round
-                    gameText.text = "p2 combo chance".ToString(); // change game text
+                    gameText.text = "p2 combo chance"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinking1stCombo"; //change ai state
                     gamePhase = "p2Combo"; //change game phase
                     gameState = "selectingCombo"; //change gameState
@@ -655,7 +655,7 @@ public class mainScript : MonoBehaviour
                 // always returns to p1.
                 if((p2Card1Name == "rock" && p1Card1Name == "rock") || (p2Card1Name == "paper" && p1Card1Name == "paper") || (p2Card1Name == "sci" && p1Card1Name == "sci") || 
                 (p1Card1Name == "rock" && p2Card1Name == "sci") || (p1Card1Name == "paper" && p2Card1Name == "rock") || (p1Card1Name == "sci" && p2Card1Name == "paper")){ //if draw or p1 wins
-                    gameText.text = "p1 attacking".ToString(); // change game text
+                    gameText.text = "p1 attacking"; // change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gamePhase = "p1Atking"; //change game phase
                     gameState = "selectingCards"; //change gameState
@@ -679,14 +679,14 @@ public class mainScript : MonoBehaviour
     /// the combo back to p1.
     /// </summary>
     void p2Combo() {
-        p1PhaseText.text = "def combo".ToString();
-        p2PhaseText.text = "atk combo".ToString();
+        p1PhaseText.text = "def combo";
+        p2PhaseText.text = "atk combo";
         if(p1Card1Selected == true && p1Card2Selected == true && p1Card3Selected == true && p2Card1Selected == true && p2Card2Selected == true && p2Card3Selected == true && gameState == "selectingCombo"){ // if both players have selected a card
             revealTime -= 1.0f * Time.deltaTime; // start revealtime countdown
             ai.GetComponent <aiScript> ().card1Slot = false;
             ai.GetComponent <aiScript> ().card2Slot = false;
             ai.GetComponent <aiScript> ().card3Slot = false;
-            gameText.text = "reveal!".ToString(); // Change display text
+            gameText.text = "reveal!"; // Change display text
 
             if(revealTime <= 0){ //when reveal time reaches 0
                 gameState = "reveal"; //go to game state reveal
@@ -757,7 +757,7 @@ public class mainScript : MonoBehaviour
                 //which combo wins
                 //critical
                 if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p2"){ //if p2 wins all three
-                    gameText.text = "critical hit!! - 40 dmg -".ToString(); //change game text
+                    gameText.text = "critical hit!! - 40 dmg -"; //change game text
                     damageDealtTo = "p1";
                     damageAmount = 40;
                     damageTrigger = true;
@@ -765,7 +765,7 @@ public class mainScript : MonoBehaviour
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
                 if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p1"){ //if p1 wins all three
-                    gameText.text = "full counter!! - combo flipped -".ToString(); //change game text
+                    gameText.text = "full counter!! - combo flipped -"; //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
@@ -773,7 +773,7 @@ public class mainScript : MonoBehaviour
                 //2hits
                 if((winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "p2") ||
                 (winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p2")){ //if p2 wins two
-                    gameText.text = "hit for 2!! - 20 dmg -".ToString(); //change game text
+                    gameText.text = "hit for 2!! - 20 dmg -"; //change game text
                     damageDealtTo = "p1";
                     damageAmount = 20;
                     damageTrigger = true;
@@ -786,7 +786,7 @@ public class mainScript : MonoBehaviour
                 (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p2")){ //if p2 wins one
-                    gameText.text = "hit for 1!! - 10 dmg -".ToString(); //change game text
+                    gameText.text = "hit for 1!! - 10 dmg -"; //change game text
                     damageDealtTo = "p1";
                     damageAmount = 10;
                     damageTrigger = true;
@@ -795,7 +795,7 @@ public class mainScript : MonoBehaviour
                 }
 
                 if((winnerCombo1 != "p2" && winnerCombo2 != "p2" && winnerCombo3 != "p2" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p2 lands no hit and it is no full counter
-                    gameText.text = "draw. no exta hits landed".ToString(); //change game text
+                    gameText.text = "draw. no exta hits landed"; //change game text
                     gameState = "reset"; //change gameState to reset
                     returnCardsTime = 1;//set returnCardsTime Time for next round
                 }
@@ -812,14 +812,14 @@ public class mainScript : MonoBehaviour
                 //which combo wins first
                 //critical
                 if(winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p2"){ //if p2 wins all three
-                    gameText.text = "P2! critzzz famm".ToString(); //change game text
+                    gameText.text = "P2! critzzz famm"; //change game text
                     // After p2's combo, the AI is set to defend and p1 takes the next attack.
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p1Atking";
                 }
                 if(winnerCombo1 == "p1" && winnerCombo2 == "p1" && winnerCombo3 == "p1"){ //if p1 wins all three
-                    gameText.text = "P2! fuuullll Counter!!!".ToString(); //change game text
+                    gameText.text = "P2! fuuullll Counter!!!"; //change game text
                     // After a flip, p1 gets a combo straight away without a new attack round.
                     ai.GetComponent <aiScript> ().moveState = "thinking1stCombo"; //change ai state
                     gameState = "selectingCombo"; //change gameState to combo
@@ -829,7 +829,7 @@ public class mainScript : MonoBehaviour
                 //2hits
                 if((winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "p2") ||
                 (winnerCombo1 == "p2" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p2")){ //if p2 wins two
-                    gameText.text = "P2! 2 hits, gang gang".ToString(); //change game text
+                    gameText.text = "P2! 2 hits, gang gang"; //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p1Atking";
@@ -840,7 +840,7 @@ public class mainScript : MonoBehaviour
                 (winnerCombo1 == "draw" && winnerCombo2 == "draw" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "draw" && winnerCombo2 == "p1" && winnerCombo3 == "p2") || (winnerCombo1 == "draw" && winnerCombo2 == "p2" && winnerCombo3 == "p1") || (winnerCombo1 == "p1" && winnerCombo2 == "p2" && winnerCombo3 == "draw") ||
                 (winnerCombo1 == "p2" && winnerCombo2 == "p1" && winnerCombo3 == "draw") || (winnerCombo1 == "p2" && winnerCombo2 == "draw" && winnerCombo3 == "p1") || (winnerCombo1 == "p1" && winnerCombo2 == "draw" && winnerCombo3 == "p2")){ //if p2 wins one
-                    gameText.text = "P2! 1 hits, whatever...".ToString(); //change game text
+                    gameText.text = "P2! 1 hits, whatever..."; //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p1Atking";
@@ -848,7 +848,7 @@ public class mainScript : MonoBehaviour
 
                 //draw
                 if((winnerCombo1 != "p2" && winnerCombo2 != "p2" && winnerCombo3 != "p2" && (winnerCombo1 == "draw" || winnerCombo2 == "draw" || winnerCombo3 == "draw"))){ //if p2 lands no hit and it is no full counter
-                    gameText.text = "P2! no combo! dead!".ToString(); //change game text
+                    gameText.text = "P2! no combo! dead!"; //change game text
                     ai.GetComponent <aiScript> ().moveState = "thinkingDefMove"; //change ai state
                     gameState = "selectingCards"; //change gameState to selectingCards
                     gamePhase = "p1Atking";
